@@ -1,0 +1,14 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class NewBehaviourScript : MonoBehaviour
+{
+	public virtual void Start ()
+	{
+	}
+
+	public virtual void Update ()
+	{
+	}
+}

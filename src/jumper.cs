@@ -1,0 +1,58 @@
+using UnityEngine;
+
+/// <summary>
+/// Awake casts the sphere collider and FixedUpdate pushes the rigidbody, so both must exist.
+/// </summary>
+[RequireComponent(typeof(Rigidbody), typeof(SphereCollider))]
+
+public class jumper : MonoBehaviour {
+	public bool canJump = true;
+	public float upforce = 50;
+	bool grounded = true;
+	SphereCollider capsule;
+	
+	// Use this for initialization
+	void Awake () {
+		capsule = (SphereCollider)GetComponent(typeof(SphereCollider));
+	}
+	
+	// Update is called once per frame
+	void FixedUpdate () {
+
+		// ground means we can't jump again
+		if (grounded) 
+		{
+			// the jump/move method
+			if (canJump)
+                        {
+				// Only the first touch starting counts, and only in the step grounded is true.
+				if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began) 
+                                {
+					rigidbody.AddForce(0, upforce, 0); 
+                        	}
+			}
+			// Cleared every step; collision callbacks set it again while a contact stays below the
+			// centre.
+			grounded = false;
+		}
+	}
+	
+	void TrackGrounded(Collision col)
+	{
+		// Centre height is the collider's lowest point plus its radius; contacts below it count as
+		// ground.
+		float center = capsule.bounds.min.y + capsule.radius;
+		foreach(var contact in col.contacts){
+			if(!(contact.point.y >= center)){
+				grounded=true;
+			}
+		}
+	}
+	
+	void OnCollisionStay(Collision col){
+		TrackGrounded(col);	
+	}
+	void OnCollisionEnter(Collision col){
+		TrackGrounded(col);	
+	}
+}
