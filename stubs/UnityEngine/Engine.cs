@@ -15,13 +15,13 @@ namespace UnityEngine
 
 		public static void Frame()
 		{
-			foreach (var behaviour in Behaviours())
+			foreach (var behaviour in Live<MonoBehaviour>())
 				if (!behaviour.started) {
 					behaviour.started = true;
 					Send(behaviour, "Start", null);
 				}
 			Broadcast("FixedUpdate");
-			foreach (var body in Behaviours<Rigidbody>())
+			foreach (var body in Live<Rigidbody>())
 				body.Step();
 			Broadcast("Update");
 			foreach (var coroutine in coroutines.ToArray())
@@ -62,7 +62,7 @@ namespace UnityEngine
 			coroutines.Clear();
 		}
 
-		static IEnumerable<T> Behaviours<T>() where T : Component
+		static IEnumerable<T> Live<T>() where T : Component
 		{
 			foreach (var gameObject in scene.ToArray())
 				foreach (var component in gameObject.components.OfType<T>().ToArray())
@@ -70,14 +70,9 @@ namespace UnityEngine
 						yield return component;
 		}
 
-		static IEnumerable<MonoBehaviour> Behaviours()
-		{
-			return Behaviours<MonoBehaviour>();
-		}
-
 		static void Broadcast(string methodName)
 		{
-			foreach (var behaviour in Behaviours())
+			foreach (var behaviour in Live<MonoBehaviour>())
 				Send(behaviour, methodName, null);
 		}
 
