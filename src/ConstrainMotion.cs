@@ -15,11 +15,11 @@ public class ConstrainMotion : MonoBehaviour
 	public virtual void FixedUpdate ()
 	{
 		Vector3 relVel = this.transform.InverseTransformDirection (this.GetComponent<Rigidbody>().velocity);
-		if(!xMotion)
+		if(xMotion)
 			relVel.x = 0;
-		if(!yMotion)
+		if(yMotion)
 			relVel.y = 0;
-		if(!zMotion)
+		if(zMotion)
 			relVel.z = 0;
 		// VelocityChange applies the change at once and ignores mass.
 		this.GetComponent<Rigidbody>().AddRelativeForce(-relVel, ForceMode.VelocityChange);

@@ -9,6 +9,7 @@ public class jumper : MonoBehaviour {
 	public bool canJump = true;
 	public float upforce = 50;
 	bool grounded = true;
+	bool tapped;
 	SphereCollider capsule;
 	
 	// Use this for initialization
@@ -25,8 +26,9 @@ public class jumper : MonoBehaviour {
 			// the jump/move method
 			if (canJump)
                         {
-				// Only the first touch starting counts, and only in the step grounded is true.
-				if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began) 
+				// Only the first touch starting since the last step counts, and only if grounded is true in
+				// this step.
+				if (tapped) 
                                 {
 					rigidbody.AddForce(0, upforce, 0); 
                         	}
@@ -35,6 +37,13 @@ public class jumper : MonoBehaviour {
 			// centre.
 			grounded = false;
 		}
+		tapped = false;
+	}
+
+	// Taps are seen here, since a frame may run no physics step and a touch begins for one frame only.
+	void Update () {
+		if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began)
+			tapped = true;
 	}
 	
 	void TrackGrounded(Collision col)

@@ -158,20 +158,29 @@ public class GameTests
 		var ball = new GameObject("ball").AddComponent<jumper>();
 		var body = ball.GetComponent<Rigidbody>();
 		Action<string, float> contact = (message, height) => ball.SendMessage(message, new Collision { contacts = new[] { new ContactPoint { point = ball.transform.position + new Vector3(0, height, 0) } } });
-		Touches(1);
+		Input.touches = new[] { new Touch { phase = TouchPhase.Began } };
+		Engine.Frame(false);
+		Engine.Frame();
 		Assert.Equal(1, body.velocity.y, 0.0001f);
+		Touches(1);
+		Engine.Frame();
+		contact("OnCollisionStay", -0.1f);
+		Engine.Frame();
 		Touches(1);
 		contact("OnCollisionStay", 0.1f);
-		Touches(1);
+		Engine.Frame();
 		Assert.Equal(1, body.velocity.y, 0.0001f);
+		Touches(1);
 		contact("OnCollisionStay", -0.1f);
+		Engine.Frame();
 		Touches(1);
 		contact("OnCollisionEnter", -0.1f);
-		Touches(1);
+		Engine.Frame();
 		Assert.Equal(3, body.velocity.y, 0.0001f);
 		ball.canJump = false;
-		contact("OnCollisionEnter", -0.1f);
 		Touches(1);
+		contact("OnCollisionEnter", -0.1f);
+		Engine.Frame();
 		Assert.Equal(3, body.velocity.y, 0.0001f);
 	}
 
@@ -303,9 +312,9 @@ public class GameTests
 	}
 
 	[Theory]
-	[InlineData(0, true, 0, 0, 0)]
-	[InlineData(0, false, 1, 0, 0)]
-	[InlineData(90, false, 0, 0, 3)]
+	[InlineData(0, true, 1, 2, 3)]
+	[InlineData(0, false, 0, 2, 3)]
+	[InlineData(90, false, 1, 2, 0)]
 	public void ConstrainMotionCancelsVelocityOnItsOwnAxes(float yaw, bool xMotion, float x, float y, float z)
 	{
 		var body = new GameObject("body").AddComponent<Rigidbody>();

@@ -13,16 +13,18 @@ namespace UnityEngine
 		internal static Vector3? click;
 		static List<(IEnumerator routine, float resumeAt)> coroutines = new List<(IEnumerator, float)>();
 
-		public static void Frame()
+		public static void Frame(bool fixedStep = true)
 		{
 			foreach (var behaviour in Live<MonoBehaviour>())
 				if (!behaviour.started) {
 					behaviour.started = true;
 					Send(behaviour, "Start", null);
 				}
-			Broadcast("FixedUpdate");
-			foreach (var body in Live<Rigidbody>())
-				body.Step();
+			if (fixedStep) {
+				Broadcast("FixedUpdate");
+				foreach (var body in Live<Rigidbody>())
+					body.Step();
+			}
 			Broadcast("Update");
 			foreach (var coroutine in coroutines.ToArray())
 				if (Time.time >= coroutine.resumeAt - Time.deltaTime / 2 && coroutines.Remove(coroutine))
