@@ -33,10 +33,10 @@ public class GameTests
 			Assert.Equal(0, (turn + 540) % 360 - 180, 0.05f);
 	}
 
-	static void Touches(int count)
+	static void Touches(int count, bool fixedStep = true)
 	{
 		Input.touches = Enumerable.Repeat(new Touch { phase = TouchPhase.Began }, count).ToArray();
-		Engine.Frame();
+		Engine.Frame(fixedStep);
 	}
 
 	static void Click(float x, float y)
@@ -158,8 +158,7 @@ public class GameTests
 		var ball = new GameObject("ball").AddComponent<jumper>();
 		var body = ball.GetComponent<Rigidbody>();
 		Action<string, float> contact = (message, height) => ball.SendMessage(message, new Collision { contacts = new[] { new ContactPoint { point = ball.transform.position + new Vector3(0, height, 0) } } });
-		Input.touches = new[] { new Touch { phase = TouchPhase.Began } };
-		Engine.Frame(false);
+		Touches(1, false);
 		Engine.Frame();
 		Assert.Equal(1, body.velocity.y, 0.0001f);
 		Touches(1);
