@@ -18,7 +18,7 @@ public class controller2 : MonoBehaviour
 	public virtual void Update ()
 	{
 		
-		this.GetComponent<Rigidbody>().AddForce (Input.acceleration.x * (float)steerforce, 0, 0);
-		this.GetComponent<Rigidbody>().AddForce (0, 0, (Input.acceleration.y - (float)yoffset) * (float)pushforce);
+		this.GetComponent<Rigidbody>().AddForce (Input.acceleration.x * steerforce, 0, 0);
+		this.GetComponent<Rigidbody>().AddForce (0, 0, (Input.acceleration.y - yoffset) * pushforce);
 	}
 }

@@ -16,8 +16,8 @@ public class controller_nobrakes : MonoBehaviour
 	public virtual void Update ()
 	{
 		
-		this.GetComponent<Rigidbody>().AddForce (Input.acceleration.x * (float)steerforce, 0, 0);
+		this.GetComponent<Rigidbody>().AddForce (Input.acceleration.x * steerforce, 0, 0);
 		// Abs makes forward and back tilt equal: y of 0.5 or -0.5 gives the same push.
-		this.GetComponent<Rigidbody>().AddForce (0, 0, (Mathf.Abs(Input.acceleration.y) - (float)yoffset) * (float)pushforce);
+		this.GetComponent<Rigidbody>().AddForce (0, 0, (Mathf.Abs(Input.acceleration.y) - yoffset) * pushforce);
 	}
 }
