@@ -28,13 +28,12 @@ public class SmoothFollow : MonoBehaviour
 		float currentHeight = this.transform.position.y;
 
 		// Damp the rotation around the y-axis
-		float time = Time.deltaTime;
 		// The lerp fraction scales with frame time. For example, 3 × 0.02 s moves 6% of the
 		// remaining angle. LerpAngle wraps, so 350 to 10 turns 20 degrees.
-		currentRotationAngle = Mathf.LerpAngle (currentRotationAngle, wantedRotationAngle, rotationDamping * time);
+		currentRotationAngle = Mathf.LerpAngle (currentRotationAngle, wantedRotationAngle, rotationDamping * Time.deltaTime);
 
 		// Damp the height
-		currentHeight = Mathf.Lerp (currentHeight, wantedHeight, heightDamping * time);
+		currentHeight = Mathf.Lerp (currentHeight, wantedHeight, heightDamping * Time.deltaTime);
 
 		// Convert the angle into a rotation
 		Quaternion currentRotation = Quaternion.Euler (0, currentRotationAngle, 0);
