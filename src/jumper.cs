@@ -10,11 +10,11 @@ public class jumper : MonoBehaviour {
 	public float upforce = 50;
 	bool grounded = true;
 	bool tapped;
-	SphereCollider capsule;
+	SphereCollider sphere;
 	
 	// Use this for initialization
 	void Awake () {
-		capsule = (SphereCollider)GetComponent(typeof(SphereCollider));
+		sphere = (SphereCollider)GetComponent(typeof(SphereCollider));
 	}
 	
 	// Update is called once per frame
@@ -50,7 +50,7 @@ public class jumper : MonoBehaviour {
 	{
 		// Centre height is the collider's lowest point plus its radius; contacts below it count as
 		// ground.
-		float center = capsule.bounds.min.y + capsule.radius;
+		float center = sphere.bounds.min.y + sphere.radius;
 		foreach(var contact in col.contacts){
 			if(!(contact.point.y >= center)){
 				grounded=true;
