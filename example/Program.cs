@@ -45,7 +45,7 @@ public class Program
 			Engine.Frame();
 			// the floor under the ball, which the engine reports after each physics step while they touch
 			if (ball.transform.position.y <= 0)
-				ball.SendMessage("OnCollisionStay", new Collision { contacts = new[] { new ContactPoint { point = ball.transform.position - new Vector3(0, 0.5f, 0) } } });
+				ball.SendMessage("OnCollisionStay", new Collision { contacts = new[] { new ContactPoint { point = ball.transform.position - new Vector3(0, ball.GetComponent<SphereCollider>().radius, 0) } } });
 			if (frame % 25 == 0)
 				Print("{0:F1} s  ball {1}  camera {2}  alpha {3:F2}", Time.time, ball.transform.position, camera.transform.position, GUI.color.a);
 		}
